@@ -29,6 +29,9 @@ namespace BraviRex.Forms
 
         private void pripojitConnectionCheck()
         {
+            //Predchozi obrazek se po vymene uvolni
+            Image predchoziObrazek = pcbPripojeni.Image;
+
             // Requires frmMain.instance to exist already, so this form must only be created after
             // the main form.
             if (frmMain.instance.isConnected == true)
@@ -38,7 +41,7 @@ namespace BraviRex.Forms
                 // connection.
                 cbxPort.Enabled = false;
 
-                pcbPripojeni.Image = new Bitmap(BraviRex.Properties.Resources.Pripojeni_Connected);
+                pcbPripojeni.Image = BraviRex.Properties.Resources.Pripojeni_Connected;
             }
             else
             {
@@ -47,7 +50,7 @@ namespace BraviRex.Forms
                 btnPripojit.Text = "PŘIPOJIT";
 
                 cbxPort.Enabled = true;
-                pcbPripojeni.Image = new Bitmap(BraviRex.Properties.Resources.Pripojeni_Disconnected);
+                pcbPripojeni.Image = BraviRex.Properties.Resources.Pripojeni_Disconnected;
 
                 //Pri odpojeni -> nastaveni defaultnich hodnot rozsahu servomotoru (dle manuelu robota) 
                 frmMain.instance.activepos[0] = 90;
@@ -57,6 +60,8 @@ namespace BraviRex.Forms
                 frmMain.instance.activepos[4] = 90;
                 frmMain.instance.activepos[5] = 130;
             }
+
+            predchoziObrazek?.Dispose();
         }
 
         /// <summary>
